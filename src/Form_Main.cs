@@ -202,7 +202,7 @@ namespace AirConnectUtilityTool
                 // HMIIDの判定
                 String HMIId;
                 // Any value other than HMI1 to HMI4 writes neither the config file nor the
-                // scripts, yet the completion message below still appears.
+                // scripts, and no completion message appears.
                 switch (gwSettingData.hmi_id)
                 {
                     // The config file goes under AirConnectGW\Update\GwConfig while the scripts go
@@ -256,10 +256,10 @@ namespace AirConnectUtilityTool
                     FileManage.FileWrite(targetDataManage.GetCycle30Script(), TB_OutPath.Text + @"\" + HMIId + @"\" + FILENAME_CYCLE30);
                     // 周期(60)型スクリプト
                     FileManage.FileWrite(targetDataManage.GetCycle60Script(), TB_OutPath.Text + @"\" + HMIId + @"\" + FILENAME_CYCLE60);
-                }
 
-                // 作成完了メッセージ
-                MessageBox.Show(String.Format("DスクリプトとGateway用の設定ファイルを下記の場所に作成しました。\n{1}", LogManage.GetLogCnt(), TB_OutPath.Text), "作成完了", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    // 作成完了メッセージ
+                    MessageBox.Show(String.Format("DスクリプトとGateway用の設定ファイルを下記の場所に作成しました。\n{1}", LogManage.GetLogCnt(), TB_OutPath.Text), "作成完了", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
             }
 
             // エラーログファイルを作成する

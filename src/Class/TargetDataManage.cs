@@ -104,7 +104,7 @@ namespace AirConnectUtilityTool.Class
             //ログリストを初期化
             LogManage.CrearLogData();
 
-            // When ChkCSVFile rejects the file, nothing is read and true is still returned. Any
+            // When ChkCSVFile rejects the file, nothing is read and false is returned. Any
             // failure detail is left to AirConnectErrorChk.
             if (CErrorChk.ChkCSVFile(path))
             { 
@@ -113,7 +113,7 @@ namespace AirConnectUtilityTool.Class
                 int count = 1;
 
                 // Any exception, such as a read error or a failed int.Parse, is shown and
-                // swallowed. isSucceeded is not cleared by it, and lists keep whatever rows were
+                // swallowed. isSucceeded is cleared by it, and lists keep whatever rows were
                 // added before the failure.
                 try
                 {
@@ -285,7 +285,12 @@ namespace AirConnectUtilityTool.Class
                 {
                     MessageBox.Show(ex.Message, "アドレスリスト",
                                                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    isSucceeded = false;
                 }
+            }
+            else
+            {
+                isSucceeded = false;
             }
             return isSucceeded;
         }
