@@ -37,8 +37,8 @@ namespace AirConnectUtilityTool.Class
                         System.IO.File.Delete(path);
                     }
 
-                    //対象のフォルダが存在しない場合は作成
-                    if (!System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(path)))
+                    //対象のフォルダが存在しない場合は作成(フォルダ名の無いファイル名はカレントフォルダに書き込む)
+                    if (System.IO.Path.GetDirectoryName(path) != "" && !System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(path)))
                     {
                         System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
                     }
@@ -52,8 +52,11 @@ namespace AirConnectUtilityTool.Class
                         sw.WriteLine(str);
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    // 書き込めなかった場合はファイル名と理由を表示する
+                    MessageBox.Show(string.Format("ファイル「{0}」を書き込めませんでした。\n{1}", path, ex.Message), "ファイル書き込み",
+                        MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
         }

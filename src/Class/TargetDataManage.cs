@@ -111,15 +111,15 @@ namespace AirConnectUtilityTool.Class
 
                 //カウンタの初期化
                 int count = 1;
+                System.IO.StreamReader sr = null;
 
                 // Any exception, such as a read error or a failed int.Parse, is shown and
                 // swallowed. isSucceeded is cleared by it, and lists keep whatever rows were
                 // added before the failure.
                 try
                 {
-                    // The reader is closed only on the normal path. An exception leaves it open
-                    // until it is collected.
-                    System.IO.StreamReader sr = FileManage.ReadTextFile(path);
+                    // The reader is closed in the finally block, also when an exception is thrown.
+                    sr = FileManage.ReadTextFile(path);
                     int cycle1ConfigCnt = 0;
                     int cycle5ConfigCnt = 0;
                     int cycle10ConfigCnt = 0;
@@ -278,14 +278,19 @@ namespace AirConnectUtilityTool.Class
                             count++;
                         }
                     }
-                    sr.Close();
-
                 }
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message, "アドレスリスト",
                                                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     isSucceeded = false;
+                }
+                finally
+                {
+                    if (sr != null)
+                    {
+                        sr.Close();
+                    }
                 }
             }
             else

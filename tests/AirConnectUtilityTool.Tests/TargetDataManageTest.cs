@@ -73,6 +73,22 @@ namespace AirConnectUtilityTool.Tests
         }
 
         [Fact]
+        public void WritesBareFileNameToCurrentFolder()
+        {
+            string current = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = dir;
+            try
+            {
+                FileManage.FileWrite("script", "DScript_EVENT.txt");
+            }
+            finally
+            {
+                Environment.CurrentDirectory = current;
+            }
+            Assert.Equal("script\n", File.ReadAllText(Path.Combine(dir, "DScript_EVENT.txt")));
+        }
+
+        [Fact]
         public void RejectsMissingFileWithNoTags()
         {
             var manage = new TargetDataManage();
