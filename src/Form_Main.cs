@@ -180,7 +180,7 @@ namespace AirConnectUtilityTool
                 // フォームからGW設定情報を取得
                 formSetting.GetGWSettingData();
                 // GW設定ファイルの作成
-                String GWSettingFileName = gWSettingManager.CreateGWSettingFile(gwSettingData, targetDataManage.CreateGWAddressData());
+                String GWSettingFileStr = gWSettingManager.CreateGWSettingFile(gwSettingData, targetDataManage.CreateGWAddressData());
 
                 // Server設定が無ければ、エラー
                 if (gwSettingData.ma_host == "")
@@ -211,22 +211,22 @@ namespace AirConnectUtilityTool
                     // C:\out\HMI2\DScript_EVENT.txt.
                     case HMI1:
                         // HMI1の場合
-                        FileManage.FileWrite(GWSettingFileName, TB_OutPath.Text + @"\AirConnectGW\Update\GwConfig\" + FILENAME_GW_SETTING_HMI1);
+                        FileManage.FileWrite(GWSettingFileStr, TB_OutPath.Text + @"\AirConnectGW\Update\GwConfig\" + FILENAME_GW_SETTING_HMI1);
                         HMIId = HMI1;
                         break;
                     case HMI2:
                         // HMI2の場合
-                        FileManage.FileWrite(GWSettingFileName, TB_OutPath.Text + @"\AirConnectGW\Update\GwConfig\" + FILENAME_GW_SETTING_HMI2);
+                        FileManage.FileWrite(GWSettingFileStr, TB_OutPath.Text + @"\AirConnectGW\Update\GwConfig\" + FILENAME_GW_SETTING_HMI2);
                         HMIId = HMI2;
                         break;
                     case HMI3:
                         // HMI3の場合
-                        FileManage.FileWrite(GWSettingFileName, TB_OutPath.Text + @"\AirConnectGW\Update\GwConfig\" + FILENAME_GW_SETTING_HMI3);
+                        FileManage.FileWrite(GWSettingFileStr, TB_OutPath.Text + @"\AirConnectGW\Update\GwConfig\" + FILENAME_GW_SETTING_HMI3);
                         HMIId = HMI3;
                         break;
                     case HMI4:
                         // HMI4の場合
-                        FileManage.FileWrite(GWSettingFileName, TB_OutPath.Text + @"\AirConnectGW\Update\GwConfig\" + FILENAME_GW_SETTING_HMI4);
+                        FileManage.FileWrite(GWSettingFileStr, TB_OutPath.Text + @"\AirConnectGW\Update\GwConfig\" + FILENAME_GW_SETTING_HMI4);
                         HMIId = HMI4;
                         break;
                     default:
