@@ -56,7 +56,7 @@ namespace AirConnectUtilityTool
                 InitializeComponent();
                 // The designer leaves MaximizeBox at its default of true, so this turns it off, in
                 // line with the FixedSingle border.
-                MaximizeBox = !(MaximizeBox);
+                MaximizeBox = false;
 
                 // 各クラスの宣言
                 gwSettingData = new GWSettingData();

@@ -422,7 +422,7 @@ namespace AirConnectUtilityTool.Class
                     // row 10 gives 400010. Offsets above 9999 would print more digits.
                     dScriptStr.Append("memcpy([w:[" + tData.modbusName + "]40" + row.ToString("0000") + "],[w:["
                         + tData.targetName + "]" + tData.address
-                        + "]," + (dataSize).ToString() + ")" + "\r\n");
+                        + "]," + dataSize.ToString() + ")" + "\r\n");
 
                     // A tag of an unknown type has size 0, so the next tag shares its register.
                     row += dataSize;
@@ -659,7 +659,7 @@ namespace AirConnectUtilityTool.Class
                     + indentString + indentString + "\"modbus_addr\" : 40" + row.ToString("0000") + ",\n"
                     + indentString + indentString + "\"data_type\" : " + tData.dataType.ToString() + ",\n"
                     + indentString + indentString + "\"data_size\" : "
-                    + (dataSize).ToString() + ",\n"
+                    + dataSize.ToString() + ",\n"
                      + indentString + indentString + "\"Sign\" : " + tData.sign.ToString() + ",\n"
                      + indentString + indentString + "\"Endian\" : " + tData.endian.ToString() + ",\n"
                      + indentString + indentString + "\"decimal_place\" : 0,\n"
