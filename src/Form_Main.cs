@@ -9,11 +9,11 @@ namespace AirConnectUtilityTool
     public partial class Form_Main : Form
     {
         // 出力ファイル名
-        private const string HMI1 = "HMI1";
         /// <summary>
         /// These strings are compared exactly, case included, against gwSettingData.hmi_id in the
         /// switch below, and they also name the per-panel script folder.
         /// </summary>
+        private const string HMI1 = "HMI1";
         private const string HMI2 = "HMI2";
         private const string HMI3 = "HMI3";
         private const string HMI4 = "HMI4";

@@ -34,6 +34,10 @@ namespace AirConnectUtilityTool.Class
         /// goes to 400010.
         /// </summary>
         private const int HEADER_SIZE = 9;
+        /// <summary>
+        /// Each block spans its START and END inclusive with one unused register before the next
+        /// START. For example, cycle 1 covers 1..1509 and cycle 5 starts at 1511.
+        /// </summary>
         private const int CYCLE1_START = 1;
         private const int CYCLE1_END = 1509;
         private const int CYCLE5_START = 1511;
@@ -41,10 +45,6 @@ namespace AirConnectUtilityTool.Class
         private const int CYCLE10_START = 3021;
         private const int CYCLE10_END = 4529;
         private const int CYCLE15_START = 4531;
-        /// <summary>
-        /// Each block spans its START and END inclusive with one unused register before the next
-        /// START. For example, cycle 1 covers 1..1509 and cycle 5 starts at 1511.
-        /// </summary>
         private const int CYCLE15_END = 6039;
         private const int CYCLE30_START = 6041;
         private const int CYCLE30_END = 7549;
@@ -59,11 +59,11 @@ namespace AirConnectUtilityTool.Class
         //エラーチェック読み取り書き込み
         AirConnectErrorChk CErrorChk;
         //各周期ごとのデータリスト
-        List<TargetData> Cycle0List;
         /// <summary>
         /// Each list is appended in CSV row order, and that order fixes the register layout in both
         /// the script and the address map.
         /// </summary>
+        List<TargetData> Cycle0List;
         List<TargetData> Cycle1List;
         List<TargetData> Cycle5List;
         List<TargetData> Cycle10List;
