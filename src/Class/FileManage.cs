@@ -38,9 +38,10 @@ namespace AirConnectUtilityTool.Class
                     }
 
                     //対象のフォルダが存在しない場合は作成(フォルダ名の無いファイル名はカレントフォルダに書き込む)
-                    if (System.IO.Path.GetDirectoryName(path) != "" && !System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(path)))
+                    string folder = System.IO.Path.GetDirectoryName(path);
+                    if (folder != "" && !System.IO.Directory.Exists(folder))
                     {
-                        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
+                        System.IO.Directory.CreateDirectory(folder);
                     }
 
                     //書き込み
